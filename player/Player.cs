@@ -15,6 +15,7 @@ public static class Player
 	static readonly string[] Panels =
 	{
 		"PayTable", "BuyCoinTable", "FbShareParent", "PopUpNonetworkLogin", "MiniGameTutorial", "MiniGame", "MGReady_Parent", "MG_GameOver",
+		"FogPlane_0", "FogPayTableBuyCoin_0",
 	};
 
 	public static void Main()
@@ -55,6 +56,9 @@ public static class Player
 			foreach (var url in Engine.Opened)
 				Console.WriteLine("opened " + url);
 			Engine.Opened.Clear();
+			foreach (var post in Facebook.Posts)
+				Console.WriteLine("shared on Facebook: " + post);
+			Facebook.Posts.Clear();
 			if (commands.IsCompleted && commands.Count == 0 && Time.time >= waitUntil)
 				break;
 		}
@@ -126,6 +130,9 @@ public static class Player
 		var panels = Panels.Where(p => shown.Any(g => g.name == p))
 			.Concat(shown.Where(g => g.transform.parent != null && g.transform.parent.name == "AwardPopups").Select(g => g.name));
 		text.AppendLine("showing: " + string.Join(", ", panels));
+		var backdrop = shown.FirstOrDefault(g => g.name == "Baseplate_Others_iPhone5");
+		if (backdrop != null)
+			text.AppendLine("backdrop: " + backdrop.renderer.material.mainTexture.name);
 		var usable = shown.Where(g => g.GetComponent<UIImageButton>() != null && g.collider.enabled).Select(g => g.name);
 		text.AppendLine("buttons: " + string.Join(" ", usable));
 		return text.ToString();

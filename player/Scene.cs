@@ -168,12 +168,16 @@ public static class Scene
 
 		var spinSound = Make("SpinSound", null).AddComponent<AudioSource>();
 		spinSound.loop = true;
+		var music = Make("BackgroundMusic", null).AddComponent<AudioSource>();
+		music.clip = Clip("BackgroundMusic");
+		music.loop = music.playOnAwake = true;
 		var code = Make("GameCode", null);
 		code.AddComponent<AudioSource>();
 		var game = code.AddComponent<MainGameFunctionality>();
 		code.AddComponent<PhpCallingScript>();
 		code.AddComponent<LinesArray>();
 		game.MyAudioSource = spinSound;
+		game.BGMusicAudioSource = music;
 		game.ButtonSound = new[] { Clip("SpinClick"), Clip("ButtonClick") };
 		game.parentAwardPopup = awardParent.transform;
 		game.storePreafb = awards;

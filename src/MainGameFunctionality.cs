@@ -88,6 +88,9 @@ private bool isFirstpopupDisplay;
 	
 	//Bonus
 	public int mgBonusVal;
+	//Coin packs of BuyCoinButton_1..5
+	private int[] BuyCoinPackCoins={1000,2500,6000,15000,40000};
+	private int buyingPack;
 	//Object Values
 	private int[] BsValue=new int[4];
 	private int[] DsValue=new int[4];
@@ -164,6 +167,7 @@ private bool isFirstpopupDisplay;
 	public bool isMusic;
 	//AudioSource
 	public  AudioSource MyAudioSource;
+	public  AudioSource BGMusicAudioSource;
 	public  AudioClip[] ButtonSound=new AudioClip[2];
 	//GameObjects
 	private GameObject	CoinsDropSoundGO;
@@ -1337,6 +1341,7 @@ private bool isFirstpopupDisplay;
 	//Buy Coin 1
 	private void OnBuyCoin_OneClick(GameObject GO)
 	{
+		BuyCoinPack(0);
 		audio.PlayOneShot(ButtonSound[1]);
 	}
 	
@@ -1344,12 +1349,14 @@ private bool isFirstpopupDisplay;
 	private void OnBuyCoin_TwoClick(GameObject GO)
 	{
 		Debug.Log("BuyCoin_Two");
+		BuyCoinPack(1);
 		audio.PlayOneShot(ButtonSound[1]);
 	}
 	//Buy Coin 3
 	private void OnBuyCoin_ThreeClick(GameObject GO)
 	{
 		Debug.Log("BuyCoin_Three");
+		BuyCoinPack(2);
 		audio.PlayOneShot(ButtonSound[1]);
 	}
 	
@@ -1357,13 +1364,34 @@ private bool isFirstpopupDisplay;
 	private void OnBuyCoin_FourClick(GameObject GO)
 	{
 		Debug.Log("BuyCoin_Four");
+		BuyCoinPack(3);
 		audio.PlayOneShot(ButtonSound[1]);
 	}
 	//Buy Coin 5
 	private void OnBuyCoin_FiveClick(GameObject GO)
 	{
 		Debug.Log("BuyCoin_Five");
+		BuyCoinPack(4);
 		audio.PlayOneShot(ButtonSound[1]);
+	}
+	
+	/// <summary>
+	/// Asks the app store for a pack while the network is reachable, with the shop buttons off
+	/// until Purchasedcoins takes the answer; otherwise shows the no-network notice.
+	/// </summary>
+	private void BuyCoinPack(int pack)
+	{
+		if (Application.internetReachability != NetworkReachability.NotReachable) 
+		{
+			DeactiveBuybuttonsColliders();
+			buyingPack=pack;
+			AppStore.Purchase("BuyCoin_"+(pack+1));
+		}
+		else
+		{
+			PopUpNoNetworkloginGo[0].SetActive(true);
+			PopUpNoNetworklogin_label[2].gameObject.SetActive(true);
+		}
 	}
 	
 	//Buy COin Back
@@ -1530,6 +1558,7 @@ private bool isFirstpopupDisplay;
 	{
 		HideAwardLineSprite();
 		Debug.Log("Pressed Share Button");
+		Facebook.Post(shareCaption,shareDescription,wonAmount);
 		ActivebuttonsColliders();
 			FbShareParentGo.SetActive(false);
 			// The loop stops after the first popup it destroys. Only one popup slot is expected to
@@ -2244,6 +2273,7 @@ private void OnSoundOffClick(GameObject Go)
 		{
 			MyAudioSource.mute=true;
 		}
+		BGMusicAudioSource.mute=!isMusic;
 		// The isnocredits latch keeps the empty-wallet notice from being restarted on every frame.
 		// It is cleared at the next spin.
 		if (TotalCredit==0 & ObjectSpin==0 & !isnocredits) 
@@ -2387,6 +2417,19 @@ private void OnSoundOffClick(GameObject Go)
 	}
 	private void Purchasedcoins()
 	{
+		bool paid;
+		if (AppStore.TakeAnswer(out paid)) 
+		{
+			if (paid) 
+			{
+				TotalCredit=TotalCredit+BuyCoinPackCoins[buyingPack];
+				CommonStoreKit();
+			}
+			else
+			{
+				isnonetwork=true;
+			}
+		}
 	}
 	/// <summary>
 	/// After a purchase changes TotalCredit, this makes the new credit the win baseline, so bought

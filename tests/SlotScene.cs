@@ -14,6 +14,7 @@ public abstract class SlotScene
 	protected SlotScene()
 	{
 		Engine.Reset();
+		AppStore.Reset();
 		Player.Load();
 		Run(0.5f);
 		Game = Find("GameCode").GetComponent<MainGameFunctionality>();

@@ -171,11 +171,13 @@ namespace UnityEngine
 	{
 		public AudioClip clip;
 		public bool loop;
+		public bool playOnAwake;
 		public bool mute;
 		public bool isPlaying { get; private set; }
 		/// <summary>The clips played with PlayOneShot, in order.</summary>
 		public List<AudioClip> shots = new List<AudioClip>();
 
+		void Awake() { if (playOnAwake) Play(); }
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { shots.Add(clip); }
