@@ -21,6 +21,26 @@ public static class Player
 	public static void Main()
 	{
 		Engine.Log = new StreamWriter("player.log") { AutoFlush = true };
+		ScoreServer server = null;
+		if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("http_proxy")))
+		{
+			// The game's score server is not to be had: its stand-in answers on this machine, and
+			// the standard http_proxy setting sends the game's requests to it.
+			server = ScoreServer.Start(0);
+			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + server.Port);
+		}
+		try
+		{
+			Run();
+		}
+		finally
+		{
+			server?.Stop();
+		}
+	}
+
+	static void Run()
+	{
 		Load();
 		Console.WriteLine("The slot game is running (log: player.log). " + Help);
 		var commands = new BlockingCollection<string>();

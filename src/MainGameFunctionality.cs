@@ -1593,6 +1593,18 @@ private bool isFirstpopupDisplay;
 	#region FB
 	private void OnFbLoginClick(GameObject Go)
 	{
+		// Without the network nobody signs in: the notice shows with the buttons off until
+		// waitfacebookPopupOver gives them back.
+		if (Application.internetReachability == NetworkReachability.NotReachable) 
+		{
+			PopUpNoNetworkloginGo[0].SetActive(true);
+			PopUpNoNetworklogin_label[0].gameObject.SetActive(true);
+			PopUpNoNetworklogin_label[1].gameObject.SetActive(true);
+			DeactivebuttonsColliders();
+			StartCoroutine(waitfacebookPopupOver(2));
+			audio.PlayOneShot(ButtonSound[1]);
+			return;
+		}
 		PlayerPrefs.SetInt("guestreg",1);
 		PlayerPrefs.SetInt("facebookLogedin",1);
 		_RegisterNew();
@@ -2380,8 +2392,18 @@ private void OnSoundOffClick(GameObject Go)
 	
 	#region Common functions for Withserver
 	
+	/// <summary>
+	/// Signs in with Facebook and stores the user's id and name, which PhpCallingScript reads to
+	/// check, register or load the player on the score server.
+	/// </summary>
 	public void _RegisterNew() 
 	{
+		string fbUserId,fbUserName;
+		if (Facebook.Login(out fbUserId,out fbUserName)) 
+		{
+			PlayerPrefs.SetString("FBuserid",fbUserId);
+			PlayerPrefs.SetString("FBusername",fbUserName);
+		}
 	}
 	
 	private IEnumerator waitnoCreditPopupOver(int wait)

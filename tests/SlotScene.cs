@@ -9,12 +9,20 @@ using Xunit;
 public abstract class SlotScene
 {
 	const float Frame = 1f / 60;
-	protected readonly MainGameFunctionality Game;
+	protected MainGameFunctionality Game;
 
 	protected SlotScene()
 	{
+		Reload();
+	}
+
+	/// <summary>A fresh engine and scene, with the scripts' static state as a new run of the game has it.</summary>
+	protected void Reload()
+	{
 		Engine.Reset();
 		AppStore.Reset();
+		PhpCallingScript.isFBgetuid = PhpCallingScript.isFBUseralreadyRegistered = PhpCallingScript.isGuestalreadyRegistered = false;
+		DeactiveReadyGo.scaleAnimisOver = false;
 		Player.Load();
 		Run(0.5f);
 		Game = Find("GameCode").GetComponent<MainGameFunctionality>();

@@ -108,10 +108,12 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return Engine.random.Next(min, max); }
 	}
 
-	/// <summary>A real HTTP GET of its address; text is "" until it is done, and stays "" when it fails.</summary>
+	/// <summary>
+	/// A real HTTP GET of its address, through the standard proxy setting (http_proxy); text is ""
+	/// until it is done, and stays "" when it fails.
+	/// </summary>
 	public class WWW
 	{
-		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		volatile bool done;
 		string body = "";
 		public string error;
@@ -120,6 +122,7 @@ namespace UnityEngine
 		{
 			Task.Run(async () =>
 			{
+				using var client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 				try { body = await client.GetStringAsync(url); }
 				catch (Exception e) { error = e.Message; }
 				done = true;
