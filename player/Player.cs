@@ -153,6 +153,11 @@ public static class Player
 		var backdrop = shown.FirstOrDefault(g => g.name == "Baseplate_Others_iPhone5");
 		if (backdrop != null)
 			text.AppendLine("backdrop: " + backdrop.renderer.material.mainTexture.name);
+		var vampire = shown.FirstOrDefault(g => g.name.StartsWith("VChar_"));
+		if (vampire != null)
+			text.AppendLine("vampire up: " + vampire.name + " at " + vampire.transform.position + ", " + vampire.renderer.material.mainTexture?.name);
+		foreach (var target in shown.Where(g => g.name == "TB Draggable Sphere" || g.name == "MiniGameReady"))
+			text.AppendLine(target.name + " at " + target.transform.position);
 		var usable = shown.Where(g => g.GetComponent<UIImageButton>() != null && g.collider.enabled).Select(g => g.name);
 		text.AppendLine("buttons: " + string.Join(" ", usable));
 		return text.ToString();
