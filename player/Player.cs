@@ -56,6 +56,18 @@ public static class Player
 		float waitUntil = 0;
 		while (!Engine.QuitRequested)
 		{
+			Thread.Sleep(15);
+			double now = clock.Elapsed.TotalSeconds;
+			Engine.Step((float)(now - last));
+			last = now;
+			foreach (var url in Engine.Opened)
+				Console.WriteLine("opened " + url);
+			Engine.Opened.Clear();
+			foreach (var post in Facebook.Posts)
+				Console.WriteLine("shared on Facebook: " + post);
+			Facebook.Posts.Clear();
+			if (commands.IsCompleted && commands.Count == 0 && Time.time >= waitUntil)
+				break;
 			string line;
 			while (Time.time >= waitUntil && commands.TryTake(out line))
 			{
@@ -69,18 +81,6 @@ public static class Player
 				}
 				Console.Write(Do(line));
 			}
-			Thread.Sleep(15);
-			double now = clock.Elapsed.TotalSeconds;
-			Engine.Step((float)(now - last));
-			last = now;
-			foreach (var url in Engine.Opened)
-				Console.WriteLine("opened " + url);
-			Engine.Opened.Clear();
-			foreach (var post in Facebook.Posts)
-				Console.WriteLine("shared on Facebook: " + post);
-			Facebook.Posts.Clear();
-			if (commands.IsCompleted && commands.Count == 0 && Time.time >= waitUntil)
-				break;
 		}
 		Console.WriteLine(Engine.QuitRequested ? "The game quit." : "End of input.");
 	}

@@ -9,7 +9,6 @@ using Xunit;
 /// <summary>The game against the score server stand-in, started by each test on a free port.</summary>
 public class ScoreServerTests : SlotScene, IDisposable
 {
-	static readonly string[] MiddleDWin = { "E D F", "G D H", "B D C", "M10 F M20", "D E H" };
 	readonly ScoreServer server = ScoreServer.Start(0);
 	readonly IWebProxy before = HttpClient.DefaultProxy;
 

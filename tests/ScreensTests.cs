@@ -4,9 +4,6 @@ using Xunit;
 
 public class ScreensTests : SlotScene
 {
-	static readonly string[] Losing = { "E D F", "G A H", "B I C", "M10 F M20", "D E H" };
-	static readonly string[] MiddleDWin = { "E D F", "G D H", "B D C", "M10 F M20", "D E H" };
-
 	[Fact]
 	public void PayTableShowsOnTheBackdropAndBackBringsTheSlotBack()
 	{

@@ -5,8 +5,6 @@ using Xunit;
 
 public class SlotJobsTests : SlotScene
 {
-	static readonly string[] Losing = { "E D F", "G A H", "B I C", "M10 F M20", "D E H" };
-
 	[Fact]
 	public void SpinTakesTheStakeStopsTheReelsLeftToRightAndGivesTheButtonsBack()
 	{

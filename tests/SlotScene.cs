@@ -9,6 +9,9 @@ using Xunit;
 public abstract class SlotScene
 {
 	const float Frame = 1f / 60;
+	/// <summary>Reel windows, each reel's "top middle bottom": one that pays nothing, and one whose middle row D D D pays 8 × 5.</summary>
+	protected static readonly string[] Losing = { "E D F", "G A H", "B I C", "M10 F M20", "D E H" };
+	protected static readonly string[] MiddleDWin = { "E D F", "G D H", "B D C", "M10 F M20", "D E H" };
 	protected MainGameFunctionality Game;
 
 	protected SlotScene()

@@ -19,10 +19,10 @@ public static class AppStore
 	/// <summary>Takes the answer to the oldest open purchase, if one has come.</summary>
 	public static bool TakeAnswer(out bool paid)
 	{
-		paid = answers.Count > 0 && answers.Peek();
+		paid = false;
 		if (answers.Count == 0)
 			return false;
-		answers.Dequeue();
+		paid = answers.Dequeue();
 		return true;
 	}
 
