@@ -1245,9 +1245,10 @@ private bool isFirstpopupDisplay;
 	//Max Button
 	private void OnMaxClick(GameObject GO)
 	{
-		// Max picks 15 lines at bet 5, a stake of 75, and spins at once.
+		// Max picks 15 lines at bet 5, a stake of 75 (5 per line), and spins at once.
 		LineValueNumber=15;
 		BetValueNumber=5;
+		CalculatePerlineScore=BetValueNumber;
 		CommonSpinMax();
 		audio.PlayOneShot(ButtonSound[1]);
 	}

@@ -99,10 +99,11 @@ public class PhpCallingScript : MonoBehaviour
 
 		yield return check;
 
-		if(check.text!="N")
+		int credit;
+		if(int.TryParse(check.text, out credit))
 		{
 
-				MGO. TotalCredit=int.Parse(check.text);
+				MGO. TotalCredit=credit;
 				MGO. isResponceServer=true;
 
 			Debug.Log("guest already Registered");
@@ -222,11 +223,12 @@ public class PhpCallingScript : MonoBehaviour
 
 		yield return post;
 		
-		if(post.text!="N")
+		int credit;
+		if(int.TryParse(post.text, out credit))
 		{
 		
 			Debug.Log("User already der");
-		MGO.TotalCredit=int.Parse(post.text);
+		MGO.TotalCredit=credit;
 		MGO. forCalculateTotalcredit=MGO.TotalCredit;
 
 			MGO.isResponceServer=true;	

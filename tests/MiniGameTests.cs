@@ -69,7 +69,7 @@ public class MiniGameTests : SlotScene
 		Assert.Equal(955, Game.TotalCredit);
 		Run(5f);
 		Assert.Equal(955, Game.TotalCredit);
-		Assert.All(Engine.Errors, e => Assert.Contains("PhpCallingScript", e.StackTrace));
+		Assert.Empty(Engine.Errors);
 		Assert.True(Find("SpinButton").collider.enabled);
 	}
 
@@ -88,7 +88,7 @@ public class MiniGameTests : SlotScene
 		Spin("SpinButton", Bonus);
 		Run(2.5f);
 		Assert.True(Shown("MiniGame") && !Shown("MiniGameTutorial"));
-		Assert.All(Engine.Errors, e => Assert.Contains("PhpCallingScript", e.StackTrace));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]

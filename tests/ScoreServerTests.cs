@@ -81,6 +81,20 @@ public class ScoreServerTests : SlotScene, IDisposable
 	}
 
 	[Fact]
+	public void LookupsThatFailKeepTheLocalCreditAndRaiseNoError()
+	{
+		server.Stop();
+		Reload();
+		var clock = Stopwatch.StartNew();
+		RunUntil(() => clock.Elapsed.TotalSeconds > 1);
+		Tap("FacebookLogin");
+		clock.Restart();
+		RunUntil(() => clock.Elapsed.TotalSeconds > 1);
+		Assert.Equal("1000", Label("CreditNumber"));
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void LoginWhileUnreachableShowsTheNoticeSignsNobodyInAndGivesTheButtonsBack()
 	{
 		Engine.Reachability = NetworkReachability.NotReachable;

@@ -29,7 +29,7 @@ public class SlotJobsTests : SlotScene
 		Assert.Equal("925", Label("CreditNumber"));
 		Assert.Equal("SL_Roll02_I", Find("Colliders_7").renderer.material.name);
 		Assert.True(Find("SpinButton").collider.enabled);
-		Assert.All(Engine.Errors, e => Assert.Contains("PhpCallingScript", e.StackTrace));
+		Assert.Empty(Engine.Errors);
 	}
 
 	[Fact]
@@ -37,12 +37,12 @@ public class SlotJobsTests : SlotScene
 	{
 		Tap("LineButton");
 		Tap("BetButton");
-		Tap("MaxButton");
+		Spin("MaxButton", MiddleDWin);
 		Assert.Equal("15", Label("LinePanal_Number"));
 		Assert.Equal("5", Label("BetPanal_Number"));
 		Assert.Equal("75", Label("BetNumber"));
-		Assert.Equal("925", Label("CreditNumber"));
-		Assert.True(Game.ObjectSpin > 0);
+		// 1000 - 75, and the middle line pays 8 at the new 5 per line, not at the bet of 1 chosen before.
+		Assert.Equal("965", Label("CreditNumber"));
 	}
 
 	[Fact]
