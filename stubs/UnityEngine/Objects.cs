@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -373,10 +372,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName)
 		{
-			MethodInfo m = null;
-			for (var t = GetType(); t != null && m == null; t = t.BaseType)
-				m = t.GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-			return StartCoroutine((IEnumerator)m.Invoke(this, null));
+			return StartCoroutine((IEnumerator)Engine.Method(GetType(), methodName).Invoke(this, null));
 		}
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
