@@ -13,23 +13,12 @@ public class MainGameFunctionality : MonoBehaviour
 	public  int CalculatePerlineScore;
 	public 	int TotalCredit;
 	public  int forCalculateTotalcredit;
-	/// <summary>
-	/// Symbol 9 only flags the line for display and the bonus game. It adds no credit here.
-	/// </summary>
 	private int BetValueNumber;
 	private int LineValueNumber;
-	/// <summary>
-	/// Symbol 1 needs at least three in a row (count &gt; 1), so its table has three entries and is
-	/// read at LineMatchVal-2. For example, five 1s give count 4, which reads AsValue[2] = 150 and
-	/// raises the jackpot popup.
-	/// </summary>
 	private int LineBetValue;	
 	private int tempStoreScore;
 	private int wonAmount;
 	private int countofAward;
-	/// <summary>
-	/// Matches 5, the first visible step of the win-line blink countdown in AfterLinesDisplay.
-	/// </summary>
 	private int[] linearray=new int[5];
 	//For Mini Game
 	public bool isLineconditionchecked;	
@@ -71,6 +60,9 @@ private bool isFirstpopupDisplay;
 	//For Lines And AfterCondition
 	private int[] matchedObjectCount=new int[15];
 	private int[] lineDisplaybefore=new int[15];
+	/// <summary>
+	/// A winning line's blink countdown starts at 5, the first visible step in AfterLinesDisplay.
+	/// </summary>
 	private int[] lineDisplayAfter=new int[15];
 	private bool[] awardShowBool =new bool[15];
 	//Objects
@@ -98,6 +90,11 @@ private bool isFirstpopupDisplay;
 	private int[] FsValue=new int[4];
 	private int[] HsValue=new int[4];
 	private int[] IsValue=new int[4];
+	/// <summary>
+	/// Symbol 1 needs at least three in a row (count &gt; 1), so its table has three entries and is
+	/// read at LineMatchVal-2. For example, five 1s give count 4, which reads AsValue[2] = 150 and
+	/// raises the jackpot popup.
+	/// </summary>
 	private int[] AsValue=new int[3];
 	private int[] M10sValue=new int[4];
 	//Prefabs
@@ -176,7 +173,7 @@ private bool isFirstpopupDisplay;
 	
 	#endregion
 	
-	#region And the rest
+	#region Line Conditions
    //Checking total Line Conditions
 	public void CheckAllLineConditions()
 	{
@@ -309,6 +306,7 @@ private bool isFirstpopupDisplay;
 			}
 			else if (StoreObject==9) 
 			{
+				// Symbol 9 only flags the line for display and the bonus game. It adds no credit here.
 				lineDisplayAfter[Linenumber]=5;
 				awardShowBool[Linenumber]=true;
 			}
