@@ -54,7 +54,7 @@ public class Ad_ReelOne : MonoBehaviour {
 	{
 		for(int i=0;i<22;i++)
 		{
-			if(MGO.ObjectSpin>4.0f)
+			if(MGO.ObjectSpin>4)
 			{
 				Blur_Reel1_GO[i].SetActive(true);
 			}
@@ -66,7 +66,7 @@ public class Ad_ReelOne : MonoBehaviour {
 		
 		for(int j=0;j<11;j++)
 		{
-			if(MGO.ObjectSpin>4.0f)
+			if(MGO.ObjectSpin>4)
 			{
 				Normal_Reel1_GO[j].SetActive(false);
 			}

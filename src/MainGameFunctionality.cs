@@ -669,13 +669,13 @@ private bool isFirstpopupDisplay;
 		// from each group of three.
 		if (storeobjects[1]!=0) 
 		{
-			if (((storeobjects[1])==storeobjects[4])) 
+			if (storeobjects[1]==storeobjects[4]) 
 			{
-				if ((storeobjects[4]==storeobjects[7])) 
+				if (storeobjects[4]==storeobjects[7]) 
 				{
-					if ((storeobjects[7]==storeobjects[10])) 
+					if (storeobjects[7]==storeobjects[10]) 
 					{
-						if ((storeobjects[10]==storeobjects[13])) 
+						if (storeobjects[10]==storeobjects[13]) 
 						{
 							matchedObjectCount[0]=4; 
 						}
@@ -1891,7 +1891,7 @@ private void OnSoundOffClick(GameObject Go)
 	{
 		FbxParentGo[0]=GameObject.Find("BR_Slots_iPhone5s");
 		nGUIParentGo[0]=GameObject.Find("Panel_iPhone_5");
-		UnityEngine.Debug.Log("iPhone5 Enters");
+		Debug.Log("iPhone5 Enters");
 		
 		MessageDisplayGo=GameObject.Find("Message_Display");
 		LightAnim[0]=GameObject.Find("LightAnim/LightAnim_Left");

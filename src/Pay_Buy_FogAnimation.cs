@@ -23,9 +23,7 @@ public class Pay_Buy_FogAnimation : MonoBehaviour {
 	void Update () 
 	{
 	
-		bool assign =true;
-
-		if(MGO.PayTableGo.activeSelf == assign || MGO.BuyCoinTableGo.activeSelf==assign)
+		if(MGO.PayTableGo.activeSelf == true || MGO.BuyCoinTableGo.activeSelf==true)
 		{
 			for(int i=0 ; i < 2 ; i++)
 			{

@@ -36,16 +36,12 @@ public class PhpCallingScript : MonoBehaviour
 			facebookUserid=PlayerPrefs.GetString("FBuserid");
 			facebookusername=PlayerPrefs.GetString("FBusername");
 
-			int res;
-			bool test = int.TryParse(facebookUserid, out res);
-
 			if (!isFBgetuid && facebookUserid != string.Empty) 
 			{
 			
 			Debug.Log("Getting FB user ID");
 				StartCoroutine("CheckUser");
 
-				test=false;
 				isFBgetuid = true;
 
 				if(PlayerPrefs.GetInt("useridRep")<2){

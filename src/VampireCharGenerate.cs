@@ -211,7 +211,7 @@ public class VampireCharGenerate : MonoBehaviour
 				
 				
 				// Upper bound is exclusive, so 0..5 picks one of the six spots.
-				RandomVal=Random.Range(0,(6));
+				RandomVal=Random.Range(0,6);
 				
 				// Values 2, 4 and 6 make this vampire retreat without becoming stabbable (3 of 8
 				// draws).
