@@ -7,7 +7,7 @@ public class MainGameFunctionality : MonoBehaviour
 {
 	#region Variable Declarations
 	//Game Creation
-	private int tempvalue;                  
+	private int deactiveRewardCount;                  
 	public  int  ObjectSpin;
 	public  int MGCounterTime;		
 	public  int CalculatePerlineScore;
@@ -139,7 +139,7 @@ private bool isFirstpopupDisplay;
 	private GameObject VampireTutorialGo;
 	private GameObject BloodSplit_tutGo;
 	public Texture2D[] DaggerTexture=new Texture2D[2];
-	private bool MGTbool;
+	private bool isMGTRunning;
 	public GameObject MGBubbleGo;
 	public Transform parentMGTutorials;
 	public TweenAlpha[] TWA=new TweenAlpha[5];
@@ -1147,7 +1147,7 @@ private bool isFirstpopupDisplay;
 				}
 				// Any visible win line resets the idle count, so the award sprites are cleared
 				// only after all blinking has ended.
-				tempvalue=0;
+				deactiveRewardCount=0;
 			}
 			else
 			{
@@ -1169,10 +1169,10 @@ private bool isFirstpopupDisplay;
 					LightAnim[1].SetActive(false);
 				}
 				// This starts a new 2.1 s coroutine for every non-visible line on every frame.
-				// Each one adds 1 to tempvalue when it finishes, and the sprites are hidden once
-				// that tally reaches exactly 15.
+				// Each one adds 1 to deactiveRewardCount when it finishes, and the sprites are
+				// hidden once that tally reaches exactly 15.
 				StartCoroutine(waittoDeactivereward(2.1f));
-				if (tempvalue==15) {
+				if (deactiveRewardCount==15) {
 					HideAwardLineSprite();
 				}
 			}
@@ -1181,7 +1181,7 @@ private bool isFirstpopupDisplay;
 	private IEnumerator waittoDeactivereward(float wait)
 	{
 		yield return new WaitForSeconds(wait);
-		tempvalue++;
+		deactiveRewardCount++;
 	}
 	
 	
@@ -1674,11 +1674,11 @@ private void OnSoundOffClick(GameObject Go)
 	#region  MiniGame Tutorial
 	/// <summary>
 	/// Runs once per second. It is the clock for the tutorial script, which counts only while
-	/// MGTbool is set.
+	/// isMGTRunning is set.
 	/// </summary>
 	private void MGTInvoke()
 	{
-		if (MGTbool) {
+		if (isMGTRunning) {
 			MGT_Count++;	
 		}
 	}
@@ -1712,7 +1712,7 @@ private void OnSoundOffClick(GameObject Go)
 			MGT_Label[0].transform.localScale=new Vector3(25f,25f,1f);
 			mglabelInstance[0]=true;
 		}
-		MGTbool=true;
+		isMGTRunning=true;
 		MGBubbleGo.SetActive(true);
 		HandTutorialGo.transform.localPosition=new Vector3(14f,2f,32f);
 		DaggerTutorialGo.transform.localPosition=new Vector3(0.27f,0.2f,-2.2f);
@@ -1848,7 +1848,7 @@ private void OnSoundOffClick(GameObject Go)
 		// starts clean.
 		if (MGT_Count==35 ) 
 		{
-			MGTbool=false;
+			isMGTRunning=false;
 			MGT_Count=0;
 			MgTutorialGo.SetActive(false);
 			Destroy(MGT_Label[4]);

@@ -168,7 +168,7 @@ public class VampireCharGenerate : MonoBehaviour
 
 			MG_GameOverGo.SetActive(true);
 			isVamppirethere=false;
-			StartCoroutine(GotoMiniGame(3));
+			StartCoroutine(BackToSlotGame(3));
 
 		}
 
@@ -291,7 +291,7 @@ public class VampireCharGenerate : MonoBehaviour
 	/// After the results panel has shown for a few seconds, returns to the slot game, adds the
 	/// mini-game total to credit and resets round state.
 	/// </summary>
-	IEnumerator GotoMiniGame(int wait)
+	IEnumerator BackToSlotGame(int wait)
 	{
 		yield return new WaitForSeconds(wait);
 
@@ -359,10 +359,10 @@ public class VampireCharGenerate : MonoBehaviour
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
-				Ray mm=myGUICamera.ScreenPointToRay(Input.mousePosition);
+				Ray ray=myGUICamera.ScreenPointToRay(Input.mousePosition);
 				RaycastHit hit;
 				
-				if(Physics.Raycast(mm,out hit,100))
+				if(Physics.Raycast(ray,out hit,100))
 				{
 					if(hit.collider.gameObject.name =="MiniGameReady")
 					{

@@ -7,7 +7,7 @@ using System.Collections;
 public class VampireCharMove_1 : MonoBehaviour
 {
 	public int countInvoke;
-	bool waitbool;
+	bool isStabbed;
 
 	VampireCharGenerate VCG;
 
@@ -72,14 +72,14 @@ public class VampireCharMove_1 : MonoBehaviour
 			}
 
 			//if Trigged Success load bool and wait and change the Vampire back and dropdown it.
-			if(waitbool )
+			if(isStabbed )
 			{
 				countInvoke=-1;
-				// Each successful stab adds exactly one here; waitbool is cleared at once so one
+				// Each successful stab adds exactly one here; isStabbed is cleared at once so one
 				// hit counts once.
 				VCG.stabsCount+=1;
 				StartCoroutine(WaitforAddscore(2));
-				waitbool=false;
+				isStabbed=false;
 			}
 			else if(countInvoke ==0 & VCG.isGenerate & !VCG.istriggedDaggerOnce)
 			{
@@ -98,11 +98,11 @@ public class VampireCharMove_1 : MonoBehaviour
 		//TO Detect The Ray and Change the Textures
 		if(Input.GetMouseButtonDown(0) & isreadytoPress & VCG.isTextureChanged & MGO.MGCounterTime>0)
 		{
-			Ray mm=VCG.myGUICamera.ScreenPointToRay(Input.mousePosition);
+			Ray ray=VCG.myGUICamera.ScreenPointToRay(Input.mousePosition);
 			
 			RaycastHit hit;
 			
-			if(Physics.Raycast(mm,out hit,100))
+			if(Physics.Raycast(ray,out hit,100))
 			{
 				
 				Debug.Log(hit.collider.gameObject.name);
@@ -112,7 +112,7 @@ public class VampireCharMove_1 : MonoBehaviour
 					this.gameObject.renderer.material.mainTexture=VampireOpenTextures[1];
 					VCG.DaggerGo.renderer.material.mainTexture=DaggerTexture[1];
 					animation.Stop("Vampire_1");
-					waitbool=true;
+					isStabbed=true;
 					VCG.istriggedDaggerOnce=true;
 					VCG.istriggedDagger=true;
 					VCG.isBloodSplit=true;
